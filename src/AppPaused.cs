@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class AppPaused : MonoBehaviour {
+	public static bool IsShown;
+}

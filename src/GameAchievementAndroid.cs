@@ -1,0 +1,3 @@
+public class GameAchievementAndroid {
+	public const string firstach = "achievement_first";
+}

@@ -1,0 +1,3 @@
+public class GameLeaderboardAndroid {
+	public const string leaderBoardId = "leaderboard_main";
+}
