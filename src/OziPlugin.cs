@@ -8,7 +8,7 @@ public class OziPlugin : MonoBehaviour
 	/// Static, so the ad units are registered and the plugin initialized only once per app run,
 	/// even when Awake runs again on a later instance.
 	/// </summary>
-	static bool PluginIntitalized = false;
+	static bool PluginInitialized = false;
 
 	private bool _shouldShowConsentDialog;
 	private bool _consentDialogLoaded;
@@ -25,7 +25,7 @@ public class OziPlugin : MonoBehaviour
 
     void Awake()
     {
-        if (!PluginIntitalized)
+        if (!PluginInitialized)
         {
             // Add banner ad unit
             MoPubAds.addBannerAdUnit(MoPubAds._bannerAdUnitId);
@@ -39,7 +39,7 @@ public class OziPlugin : MonoBehaviour
             MoPubAds.initMoPubPlugin();
             MoPubAds.showLogs(false);
 
-            PluginIntitalized = true;
+            PluginInitialized = true;
 
         }
 
